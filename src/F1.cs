@@ -215,8 +215,8 @@ namespace WindowsFormsApplication1
                 Random r = new Random(Guid.NewGuid().GetHashCode());
                 Random r2 = new Random(Guid.NewGuid().GetHashCode());
 
-                // Next(1, 9) excludes its upper bound, so the values passed are 1 through 8.
-                ChangeTwoCell(ref grid, r.Next(1, 9), r2.Next(1, 9));
+                // Next(1, 10) excludes its upper bound, so the values passed are 1 through 9.
+                ChangeTwoCell(ref grid, r.Next(1, 10), r2.Next(1, 10));
             }
         }
 

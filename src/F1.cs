@@ -125,8 +125,8 @@ namespace WindowsFormsApplication1
             Matrica.Add(txt80);
             Matrica.Add(txt81);
 
-            // Givens are locked with ReadOnly. Hidden cells are left as they are, so the caller
-            // must have cleared ReadOnly first, as Kreiraj does through Vrati_boju.
+            // Givens are locked with ReadOnly and hidden cells unlocked, since Kreiraj's
+            // Vrati_boju still locked the previous game's givens.
             for (int i = 0, k = 0; i < 9; i++)
             {
                 for (int j = 0; j < 9; j++, k++)
@@ -135,6 +135,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Matrica[k].Text = "";
+                        Matrica[k].ReadOnly = false;
                     }
                     else
                     {
@@ -245,8 +246,8 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// Starts a new game. drugi is cleared first so answers from the previous game do not count
-        /// as hidden cells. Vrati_boju must run before Vrata, because it unlocks every box and
-        /// Vrata then relocks only the new givens.
+        /// as hidden cells. Vrati_boju must run before Vrata, because it resets the colours and
+        /// Vrata then locks the new givens and unlocks the hidden cells.
         /// </summary>
         public void Kreiraj()//spoji sve probe
         {
@@ -405,7 +406,7 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Resets all 81 boxes to silver and makes them editable, including the givens.
+        /// Resets all 81 boxes to silver. Only the givens (prvi non-zero) stay locked.
         /// </summary>
         public void Vrati_boju()
         {
@@ -494,7 +495,7 @@ namespace WindowsFormsApplication1
             for (int i = 0; i < 81; i++)
             {
                 Matrica[i].BackColor = System.Drawing.Color.Silver;
-                Matrica[i].ReadOnly = false;
+                Matrica[i].ReadOnly = prvi[i / 9, i % 9] != 0;
             }
         }
 
@@ -713,6 +714,7 @@ namespace WindowsFormsApplication1
         {
             F2 polje = new F2();
             polje.ShowDialog();
+            polje.Dispose();
         }
     }
 }

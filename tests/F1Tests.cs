@@ -85,6 +85,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(Color.IndianRed, prazno.BackColor);
                 int zadato = Enumerable.Range(0, 81).First(k => Resenje(f)[k / 9, k % 9] == 0);
                 Assert.Equal(Color.Silver, Polje(f, zadato / 9, zadato % 9).BackColor);
+                Assert.True(Polje(f, zadato / 9, zadato % 9).ReadOnly);
                 Assert.Equal("Imas jos 4 puta da proveris", Status(f));
                 Assert.True(f.button4.Enabled);
             }
@@ -135,6 +136,8 @@ namespace WindowsFormsApplication1.Tests
                 foreach (var c in s.Skip(1))
                     Assert.Equal("", Polje(f, c.Item1, c.Item2).Text);
                 Assert.All(f.Controls.OfType<TextBox>(), p => Assert.Equal(Color.Silver, p.BackColor));
+                for (int k = 0; k < 81; k++)
+                    Assert.Equal(Resenje(f)[k / 9, k % 9] == 0, Polje(f, k / 9, k % 9).ReadOnly);
             }
         }
 

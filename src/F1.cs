@@ -246,8 +246,8 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// Starts a new game. drugi is cleared first so answers from the previous game do not count
-        /// as hidden cells. Vrati_boju must run before Vrata, because it resets the colours and
-        /// Vrata then locks the new givens and unlocks the hidden cells.
+        /// as hidden cells. Vrati_boju resets the colours, and Vrata then locks the new givens and
+        /// unlocks the hidden cells.
         /// </summary>
         public void Kreiraj()//spoji sve probe
         {

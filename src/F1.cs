@@ -30,7 +30,7 @@ namespace WindowsFormsApplication1
         /// Number of cells hidden by izdvoj. It is also the count of correct cells needed to win in
         /// button4_Click. It is set to 20, 30 or 50 by the difficulty handlers.
         /// </summary>
-        private int attempts = 20;
+        private int skrivenih = 20;
         /// <summary>
         /// Checks left. It is reset to 5 in Kreiraj and decremented on each check.
         /// </summary>
@@ -222,14 +222,14 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Moves 'attempts' distinct non-zero cells from prvi into drugi. The inner loop redraws
-        /// until it finds a cell not yet hidden. The loop only ends if attempts is at most the
+        /// Moves 'skrivenih' distinct non-zero cells from prvi into drugi. The inner loop redraws
+        /// until it finds a cell not yet hidden. The loop only ends if skrivenih is at most the
         /// count of non-zero cells in prvi, which is at most 81.
         /// </summary>
-        public void izdvoj(int attempts)
+        public void izdvoj(int skrivenih)
         {
             Random random = new Random();
-            while (attempts > 0)
+            while (skrivenih > 0)
             {
                 int row = random.Next(0, 9);
                 int col = random.Next(0, 9);
@@ -240,7 +240,7 @@ namespace WindowsFormsApplication1
                 }
                 drugi[row, col] = prvi[row, col];//izdvojio
                 prvi[row, col] = 0;
-                attempts--;
+                skrivenih--;
             }
         }
 
@@ -256,7 +256,7 @@ namespace WindowsFormsApplication1
             Init(ref prvi);
             // Update runs 10 value swaps on the base grid.
             Update(ref prvi, 10);
-            izdvoj(attempts);
+            izdvoj(skrivenih);
             Vrata();
             pokusaja = 5;
             dole.Text = "Imas jos " + pokusaja.ToString() + " puta da proveris";
@@ -395,8 +395,8 @@ namespace WindowsFormsApplication1
                 }
             }
             // A win needs every hidden cell correct, since br counts only hidden cells and
-            // attempts is their number.
-            if (br == attempts)
+            // skrivenih is their number.
+            if (br == skrivenih)
             {
                 MessageBox.Show("Pobeda");
                 button4.Enabled = false;
@@ -674,7 +674,7 @@ namespace WindowsFormsApplication1
         {
             button7.Enabled = true;
             button4.Enabled = true;
-            attempts = 20;
+            skrivenih = 20;
             Kreiraj();
         }
 
@@ -683,7 +683,7 @@ namespace WindowsFormsApplication1
             button7.Enabled = true;
             button4.Enabled = true;
             // Medium: 30 hidden cells.
-            attempts = 30;
+            skrivenih = 30;
             Kreiraj();
         }
 
@@ -692,7 +692,7 @@ namespace WindowsFormsApplication1
             button7.Enabled = true;
             button4.Enabled = true;
             // Hard: 50 hidden cells.
-            attempts = 50;
+            skrivenih = 50;
             Kreiraj();
         }
 

@@ -40,7 +40,7 @@ namespace WindowsFormsApplication1
         /// box at row k / 9, column k % 9. txt1..txt9 form the top row (y = 58), txt10..txt18 the
         /// next, and so on.
         /// </summary>
-        public int Vrata()
+        public int Upisi()
         {
             List<TextBox> Matrica = new List<TextBox>();
             Matrica.Add(txt1);
@@ -246,7 +246,7 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// Starts a new game. drugi is cleared first so answers from the previous game do not count
-        /// as hidden cells. Vrati_boju resets the colours, and Vrata then locks the new givens and
+        /// as hidden cells. Vrati_boju resets the colours, and Upisi then locks the new givens and
         /// unlocks the hidden cells.
         /// </summary>
         public void Kreiraj()//spoji sve probe
@@ -257,7 +257,7 @@ namespace WindowsFormsApplication1
             // Update runs 10 value swaps on the base grid.
             Update(ref prvi, 10);
             izdvoj(skrivenih);
-            Vrata();
+            Upisi();
             pokusaja = 5;
             dole.Text = "Imas jos " + pokusaja.ToString() + " puta da proveris";
         }

@@ -8,7 +8,7 @@ namespace WindowsFormsApplication1
     {
         /// <summary>
         /// Check and clear stay disabled until a difficulty is picked from the New Game menu,
-        /// because until then prvi and drugi hold no puzzle.
+        /// because until then zadato and resenje hold no puzzle.
         /// </summary>
         public F1()
         {
@@ -19,12 +19,12 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// prvi holds the givens shown to the player, with 0 for a hidden cell. drugi holds the
+        /// zadato holds the givens shown to the player, with 0 for a hidden cell. resenje holds the
         /// solution only at hidden cells and 0 elsewhere. For every cell exactly one of the two is
         /// non-zero.
         /// </summary>
-        private int[,] prvi = new int[9, 9];
-        private int[,] drugi = new int[9, 9];
+        private int[,] zadato = new int[9, 9];
+        private int[,] resenje = new int[9, 9];
 
         /// <summary>
         /// Number of cells hidden by izdvoj. It is also the count of correct cells needed to win in
@@ -36,7 +36,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private int pokusaja = 5;
         /// <summary>
-        /// Copies prvi into the 81 boxes. Index k walks row by row, so list position k must be the
+        /// Copies zadato into the 81 boxes. Index k walks row by row, so list position k must be the
         /// box at row k / 9, column k % 9. txt1..txt9 form the top row (y = 58), txt10..txt18 the
         /// next, and so on.
         /// </summary>
@@ -131,7 +131,7 @@ namespace WindowsFormsApplication1
             {
                 for (int j = 0; j < 9; j++, k++)
                 {
-                    if (prvi[i, j] == 0)
+                    if (zadato[i, j] == 0)
                     {
 
                         Matrica[k].Text = "";
@@ -139,7 +139,7 @@ namespace WindowsFormsApplication1
                     }
                     else
                     {
-                        Matrica[k].Text = prvi[i, j].ToString();
+                        Matrica[k].Text = zadato[i, j].ToString();
                         Matrica[k].ReadOnly = true;
 
                     }
@@ -222,9 +222,9 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Moves 'skrivenih' distinct non-zero cells from prvi into drugi. The inner loop redraws
+        /// Moves 'skrivenih' distinct non-zero cells from zadato into resenje. The inner loop redraws
         /// until it finds a cell not yet hidden. The loop only ends if skrivenih is at most the
-        /// count of non-zero cells in prvi, which is at most 81.
+        /// count of non-zero cells in zadato, which is at most 81.
         /// </summary>
         public void izdvoj(int skrivenih)
         {
@@ -233,29 +233,29 @@ namespace WindowsFormsApplication1
             {
                 int row = random.Next(0, 9);
                 int col = random.Next(0, 9);
-                while (prvi[row, col] == 0)
+                while (zadato[row, col] == 0)
                 {
                     row = random.Next(0, 9);
                     col = random.Next(0, 9);
                 }
-                drugi[row, col] = prvi[row, col];//izdvojio
-                prvi[row, col] = 0;
+                resenje[row, col] = zadato[row, col];//izdvojio
+                zadato[row, col] = 0;
                 skrivenih--;
             }
         }
 
         /// <summary>
-        /// Starts a new game. drugi is cleared first so answers from the previous game do not count
+        /// Starts a new game. resenje is cleared first so answers from the previous game do not count
         /// as hidden cells. Vrati_boju resets the colours, and Upisi then locks the new givens and
         /// unlocks the hidden cells.
         /// </summary>
         public void Kreiraj()//spoji sve probe
         {
-            drugi = new int[9, 9];
+            resenje = new int[9, 9];
             Vrati_boju();
-            Init(ref prvi);
+            Init(ref zadato);
             // Update runs 10 value swaps on the base grid.
-            Update(ref prvi, 10);
+            Update(ref zadato, 10);
             izdvoj(skrivenih);
             Upisi();
             pokusaja = 5;
@@ -367,21 +367,21 @@ namespace WindowsFormsApplication1
             {
                 for (int j = 0; j < 9; j++)
                 {
-                    // An empty box is written as "0" and marked red. A "0" never matches drugi, so
+                    // An empty box is written as "0" and marked red. A "0" never matches resenje, so
                     // it always counts as wrong.
                     if (Matrica[k].Text == "")
                     {
                         Matrica[k].Text = "0";
                         Matrica[k].BackColor = System.Drawing.Color.IndianRed;
                     }
-                    // Only hidden cells are graded. Givens have drugi == 0 and keep the silver
+                    // Only hidden cells are graded. Givens have resenje == 0 and keep the silver
                     // colour from Vrati_boju.
-                    if (drugi[i, j] != 0)
+                    if (resenje[i, j] != 0)
                     {
                         int broj;
                         // TryParse guards against non-digit text. A failed parse is coloured red
                         // like a wrong digit.
-                        if (int.TryParse(Matrica[k].Text, out broj) && drugi[i, j] == broj)
+                        if (int.TryParse(Matrica[k].Text, out broj) && resenje[i, j] == broj)
                         {
                             Matrica[k].BackColor = System.Drawing.Color.PaleGreen;
                             br++;
@@ -406,7 +406,7 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Resets all 81 boxes to silver. Only the givens (prvi non-zero) stay locked.
+        /// Resets all 81 boxes to silver. Only the givens (zadato non-zero) stay locked.
         /// </summary>
         public void Vrati_boju()
         {
@@ -495,7 +495,7 @@ namespace WindowsFormsApplication1
             for (int i = 0; i < 81; i++)
             {
                 Matrica[i].BackColor = System.Drawing.Color.Silver;
-                Matrica[i].ReadOnly = prvi[i / 9, i % 9] != 0;
+                Matrica[i].ReadOnly = zadato[i / 9, i % 9] != 0;
             }
         }
 
@@ -510,7 +510,7 @@ namespace WindowsFormsApplication1
         }
         /// <summary>
         /// For each hidden cell, a correct entry is kept. An empty, "0", non-numeric or wrong entry
-        /// is emptied and made silver. Givens (prvi non-zero) are skipped.
+        /// is emptied and made silver. Givens (zadato non-zero) are skipped.
         /// </summary>
         public void Izbrisi_nule()
         {
@@ -600,7 +600,7 @@ namespace WindowsFormsApplication1
             {
                 for (int j = 0; j < 9; j++, k++)
                 {
-                    if (prvi[i, j] == 0)//pogledaj za zadate
+                    if (zadato[i, j] == 0)//pogledaj za zadate
                     {
 
                         if (Matrica[k].Text == "") // kada je ostavio prazno
@@ -608,10 +608,10 @@ namespace WindowsFormsApplication1
                             Matrica[k].Text = "0";
                             Matrica[k].BackColor = System.Drawing.Color.IndianRed;
                         }
-                        if (drugi[i, j] != 0)
+                        if (resenje[i, j] != 0)
                         {
                             int broj;
-                            if (int.TryParse(Matrica[k].Text, out broj) && drugi[i, j] == broj)
+                            if (int.TryParse(Matrica[k].Text, out broj) && resenje[i, j] == broj)
                             {
                                 // A correct entry stays, and this call resets colours for the
                                 // whole grid.

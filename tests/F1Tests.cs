@@ -41,7 +41,7 @@ namespace WindowsFormsApplication1.Tests
                 f.button4.PerformClick();
                 ((ToolStripMenuItem)f.NovaIgra.DropDownItems[nivo]).PerformClick();
 
-                var drugi = Resenje(f);
+                var resenje = Resenje(f);
                 var mreza = new int[9, 9];
                 int prazno = 0;
                 for (int i = 0; i < 9; i++)
@@ -52,12 +52,12 @@ namespace WindowsFormsApplication1.Tests
                         {
                             prazno++;
                             Assert.False(polje.ReadOnly);
-                            mreza[i, j] = drugi[i, j];
+                            mreza[i, j] = resenje[i, j];
                         }
                         else
                         {
                             Assert.True(polje.ReadOnly);
-                            Assert.Equal(0, drugi[i, j]);
+                            Assert.Equal(0, resenje[i, j]);
                             mreza[i, j] = int.Parse(polje.Text);
                         }
                     }

@@ -34,18 +34,18 @@ namespace WindowsFormsApplication1.Tests
 
         public static int[,] Resenje(F1 f)
         {
-            return (int[,])typeof(F1).GetField("drugi", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            return (int[,])typeof(F1).GetField("resenje", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         }
 
         /// <summary>The hidden cells of the current game, as (row, column, answer).</summary>
         public static List<Tuple<int, int, int>> Skrivena(F1 f)
         {
-            var drugi = Resenje(f);
+            var resenje = Resenje(f);
             var lista = new List<Tuple<int, int, int>>();
             for (int i = 0; i < 9; i++)
                 for (int j = 0; j < 9; j++)
-                    if (drugi[i, j] != 0)
-                        lista.Add(Tuple.Create(i, j, drugi[i, j]));
+                    if (resenje[i, j] != 0)
+                        lista.Add(Tuple.Create(i, j, resenje[i, j]));
             return lista;
         }
 

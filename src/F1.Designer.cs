@@ -98,8 +98,8 @@ namespace WindowsFormsApplication1
             this.txt57 = new System.Windows.Forms.TextBox();
             this.txt56 = new System.Windows.Forms.TextBox();
             this.txt55 = new System.Windows.Forms.TextBox();
-            this.button4 = new System.Windows.Forms.Button();
-            this.button7 = new System.Windows.Forms.Button();
+            this.Provera = new System.Windows.Forms.Button();
+            this.ObrisiLose = new System.Windows.Forms.Button();
             this.mnStrip = new System.Windows.Forms.MenuStrip();
             this.fmn = new System.Windows.Forms.ToolStripMenuItem();
             this.NovaIgra = new System.Windows.Forms.ToolStripMenuItem();
@@ -1170,32 +1170,32 @@ namespace WindowsFormsApplication1
             this.txt55.Size = new System.Drawing.Size(50, 50);
             this.txt55.TabIndex = 54;
             this.txt55.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            // button4
-            this.button4.BackColor = System.Drawing.Color.Transparent;
-            this.button4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.button4.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button4.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-            this.button4.Location = new System.Drawing.Point(139, 527);
-            this.button4.Margin = new System.Windows.Forms.Padding(5, 5, 3, 3);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(144, 41);
-            this.button4.TabIndex = 85;
-            this.button4.Text = "Provera";
-            this.button4.UseVisualStyleBackColor = false;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
-            // button7
-            this.button7.BackColor = System.Drawing.Color.Transparent;
-            this.button7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.button7.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button7.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-            this.button7.Location = new System.Drawing.Point(456, 527);
-            this.button7.Margin = new System.Windows.Forms.Padding(5, 5, 3, 3);
-            this.button7.Name = "button7";
-            this.button7.Size = new System.Drawing.Size(144, 41);
-            this.button7.TabIndex = 88;
-            this.button7.Text = "Obrisi lose";
-            this.button7.UseVisualStyleBackColor = false;
-            this.button7.Click += new System.EventHandler(this.button7_Click);
+            // Provera
+            this.Provera.BackColor = System.Drawing.Color.Transparent;
+            this.Provera.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.Provera.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.Provera.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            this.Provera.Location = new System.Drawing.Point(139, 527);
+            this.Provera.Margin = new System.Windows.Forms.Padding(5, 5, 3, 3);
+            this.Provera.Name = "Provera";
+            this.Provera.Size = new System.Drawing.Size(144, 41);
+            this.Provera.TabIndex = 85;
+            this.Provera.Text = "Provera";
+            this.Provera.UseVisualStyleBackColor = false;
+            this.Provera.Click += new System.EventHandler(this.Provera_Click);
+            // ObrisiLose
+            this.ObrisiLose.BackColor = System.Drawing.Color.Transparent;
+            this.ObrisiLose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.ObrisiLose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.ObrisiLose.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            this.ObrisiLose.Location = new System.Drawing.Point(456, 527);
+            this.ObrisiLose.Margin = new System.Windows.Forms.Padding(5, 5, 3, 3);
+            this.ObrisiLose.Name = "ObrisiLose";
+            this.ObrisiLose.Size = new System.Drawing.Size(144, 41);
+            this.ObrisiLose.TabIndex = 88;
+            this.ObrisiLose.Text = "Obrisi lose";
+            this.ObrisiLose.UseVisualStyleBackColor = false;
+            this.ObrisiLose.Click += new System.EventHandler(this.ObrisiLose_Click);
             // mnStrip
             this.mnStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fmn,
@@ -1289,8 +1289,8 @@ namespace WindowsFormsApplication1
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(734, 621);
             this.Controls.Add(this.ds);
-            this.Controls.Add(this.button7);
-            this.Controls.Add(this.button4);
+            this.Controls.Add(this.ObrisiLose);
+            this.Controls.Add(this.Provera);
             this.Controls.Add(this.txt81);
             this.Controls.Add(this.txt80);
             this.Controls.Add(this.txt79);
@@ -1485,7 +1485,7 @@ namespace WindowsFormsApplication1
         public System.Windows.Forms.ToolStripMenuItem Tesko;
         public System.Windows.Forms.ToolStripMenuItem Kako;
         public System.Windows.Forms.ToolStripMenuItem quitToolStripMenuItem1;
-        public System.Windows.Forms.Button button4;
-        public System.Windows.Forms.Button button7;
+        public System.Windows.Forms.Button Provera;
+        public System.Windows.Forms.Button ObrisiLose;
     }
 }

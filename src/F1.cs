@@ -13,8 +13,8 @@ namespace WindowsFormsApplication1
         public F1()
         {
             InitializeComponent();
-            button4.Enabled = false;
-            button7.Enabled = false;
+            Provera.Enabled = false;
+            ObrisiLose.Enabled = false;
             dole.Text = "Imas jos " + pokusaja.ToString() + " puta da proveris";
         }
 
@@ -28,7 +28,7 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// Number of cells hidden by izdvoj. It is also the count of correct cells needed to win in
-        /// button4_Click. It is set to 20, 30 or 50 by the difficulty handlers.
+        /// Provera_Click. It is set to 20, 30 or 50 by the difficulty handlers.
         /// </summary>
         private int skrivenih = 20;
         /// <summary>
@@ -266,7 +266,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// Check button. A check is used up before grading, even when the game ends on this click.
         /// </summary>
-        private void button4_Click(object sender, EventArgs e)
+        private void Provera_Click(object sender, EventArgs e)
         {
             
             Vrati_boju();
@@ -358,8 +358,8 @@ namespace WindowsFormsApplication1
             if (pokusaja == 0)
             {
                MessageBox.Show("Igra je gotova!");
-               button4.Enabled = false;
-               button7.Enabled = false;
+               Provera.Enabled = false;
+               ObrisiLose.Enabled = false;
             }
             dole.Text = "Imas jos " + pokusaja.ToString() + " puta da proveris";
 
@@ -399,8 +399,8 @@ namespace WindowsFormsApplication1
             if (br == skrivenih)
             {
                 MessageBox.Show("Pobeda");
-                button4.Enabled = false;
-                button7.Enabled = false;
+                Provera.Enabled = false;
+                ObrisiLose.Enabled = false;
             }
 
         }
@@ -502,7 +502,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// Clear button. Colours are reset first, then Izbrisi_nule empties wrong entries.
         /// </summary>
-        private void button7_Click(object sender, EventArgs e)
+        private void ObrisiLose_Click(object sender, EventArgs e)
         {
             Vrati_boju();
             Izbrisi_nule();
@@ -650,8 +650,8 @@ namespace WindowsFormsApplication1
             fmn.BackColor = System.Drawing.Color.FromArgb(90, 90, 90);
             mmn.BackColor = System.Drawing.Color.FromArgb(90, 90, 90);
             mnStrip.BackColor = System.Drawing.Color.FromArgb(90, 90, 90);
-            button4.BackColor = System.Drawing.Color.FromArgb(90, 90, 90);
-            button7.BackColor = System.Drawing.Color.FromArgb(90, 90, 90);
+            Provera.BackColor = System.Drawing.Color.FromArgb(90, 90, 90);
+            ObrisiLose.BackColor = System.Drawing.Color.FromArgb(90, 90, 90);
         }
 
         public void lightToolStripMenuItem_Click(object sender, EventArgs e)
@@ -662,8 +662,8 @@ namespace WindowsFormsApplication1
             fmn.BackColor = System.Drawing.Color.FromArgb(230, 230, 230);
             mmn.BackColor = System.Drawing.Color.FromArgb(230, 230, 230);
             mnStrip.BackColor = System.Drawing.Color.FromArgb(230, 230, 230);
-            button4.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
-            button7.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            Provera.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
+            ObrisiLose.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
         }
 
         /// <summary>
@@ -672,16 +672,16 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void Lako_Click(object sender, EventArgs e)
         {
-            button7.Enabled = true;
-            button4.Enabled = true;
+            ObrisiLose.Enabled = true;
+            Provera.Enabled = true;
             skrivenih = 20;
             Kreiraj();
         }
 
         private void srednje_Click(object sender, EventArgs e)
         {
-            button7.Enabled = true;
-            button4.Enabled = true;
+            ObrisiLose.Enabled = true;
+            Provera.Enabled = true;
             // Medium: 30 hidden cells.
             skrivenih = 30;
             Kreiraj();
@@ -689,8 +689,8 @@ namespace WindowsFormsApplication1
 
         private void Tesko_Click(object sender, EventArgs e)
         {
-            button7.Enabled = true;
-            button4.Enabled = true;
+            ObrisiLose.Enabled = true;
+            Provera.Enabled = true;
             // Hard: 50 hidden cells.
             skrivenih = 50;
             Kreiraj();

@@ -38,7 +38,7 @@ namespace WindowsFormsApplication1.Tests
             using (var f = Pokreni())
             {
                 (nivo == "Tesko" ? f.Lako : f.Tesko).PerformClick();
-                f.button4.PerformClick();
+                f.Provera.PerformClick();
                 ((ToolStripMenuItem)f.NovaIgra.DropDownItems[nivo]).PerformClick();
 
                 var resenje = Resenje(f);
@@ -63,7 +63,7 @@ namespace WindowsFormsApplication1.Tests
                     }
                 Assert.Equal(skriveno, prazno);
                 Assert.True(Ispravna(mreza));
-                Assert.True(f.button4.Enabled && f.button7.Enabled);
+                Assert.True(f.Provera.Enabled && f.ObrisiLose.Enabled);
                 Assert.Equal("Imas jos 5 puta da proveris", Status(f));
             }
         }
@@ -75,7 +75,7 @@ namespace WindowsFormsApplication1.Tests
             {
                 var s = LakaIgraSaUnosima(f);
 
-                Assert.Empty(Prozori(f.button4.PerformClick));
+                Assert.Empty(Prozori(f.Provera.PerformClick));
 
                 Assert.Equal(Color.PaleGreen, Polje(f, s[0].Item1, s[0].Item2).BackColor);
                 Assert.Equal(Color.IndianRed, Polje(f, s[1].Item1, s[1].Item2).BackColor);
@@ -87,7 +87,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(Color.Silver, Polje(f, zadato / 9, zadato % 9).BackColor);
                 Assert.True(Polje(f, zadato / 9, zadato % 9).ReadOnly);
                 Assert.Equal("Imas jos 4 puta da proveris", Status(f));
-                Assert.True(f.button4.Enabled);
+                Assert.True(f.Provera.Enabled);
             }
         }
 
@@ -100,9 +100,9 @@ namespace WindowsFormsApplication1.Tests
                 foreach (var c in Skrivena(f))
                     Polje(f, c.Item1, c.Item2).Text = c.Item3.ToString();
 
-                Assert.Equal(new object[] { "Pobeda" }, Prozori(f.button4.PerformClick));
-                Assert.False(f.button4.Enabled);
-                Assert.False(f.button7.Enabled);
+                Assert.Equal(new object[] { "Pobeda" }, Prozori(f.Provera.PerformClick));
+                Assert.False(f.Provera.Enabled);
+                Assert.False(f.ObrisiLose.Enabled);
             }
         }
 
@@ -113,11 +113,11 @@ namespace WindowsFormsApplication1.Tests
             {
                 f.Lako.PerformClick();
                 for (int i = 0; i < 4; i++)
-                    Assert.Empty(Prozori(f.button4.PerformClick));
+                    Assert.Empty(Prozori(f.Provera.PerformClick));
 
-                Assert.Equal(new object[] { "Igra je gotova!" }, Prozori(f.button4.PerformClick));
-                Assert.False(f.button4.Enabled);
-                Assert.False(f.button7.Enabled);
+                Assert.Equal(new object[] { "Igra je gotova!" }, Prozori(f.Provera.PerformClick));
+                Assert.False(f.Provera.Enabled);
+                Assert.False(f.ObrisiLose.Enabled);
                 Assert.Equal("Imas jos 0 puta da proveris", Status(f));
             }
         }
@@ -128,9 +128,9 @@ namespace WindowsFormsApplication1.Tests
             using (var f = Pokreni())
             {
                 var s = LakaIgraSaUnosima(f);
-                f.button4.PerformClick();
+                f.Provera.PerformClick();
 
-                f.button7.PerformClick();
+                f.ObrisiLose.PerformClick();
 
                 Assert.Equal(s[0].Item3.ToString(), Polje(f, s[0].Item1, s[0].Item2).Text);
                 foreach (var c in s.Skip(1))
@@ -148,13 +148,13 @@ namespace WindowsFormsApplication1.Tests
             {
                 f.darkToolStripMenuItem.PerformClick();
                 Assert.Equal(Color.FromArgb(64, 64, 64), f.BackColor);
-                Assert.Equal(Color.FromArgb(90, 90, 90), f.button4.BackColor);
-                Assert.Equal(Color.FromArgb(90, 90, 90), f.button7.BackColor);
+                Assert.Equal(Color.FromArgb(90, 90, 90), f.Provera.BackColor);
+                Assert.Equal(Color.FromArgb(90, 90, 90), f.ObrisiLose.BackColor);
 
                 f.lightToolStripMenuItem.PerformClick();
                 Assert.Equal(Color.FromArgb(255, 255, 255), f.BackColor);
-                Assert.Equal(Color.FromArgb(255, 255, 255), f.button4.BackColor);
-                Assert.Equal(Color.FromArgb(255, 255, 255), f.button7.BackColor);
+                Assert.Equal(Color.FromArgb(255, 255, 255), f.Provera.BackColor);
+                Assert.Equal(Color.FromArgb(255, 255, 255), f.ObrisiLose.BackColor);
             }
         }
 

@@ -107,8 +107,8 @@ namespace WindowsFormsApplication1
             this.srednje = new System.Windows.Forms.ToolStripMenuItem();
             this.Tesko = new System.Windows.Forms.ToolStripMenuItem();
             this.Kako = new System.Windows.Forms.ToolStripMenuItem();
-            this.quitToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
-            this.quitToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.quitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mmn = new System.Windows.Forms.ToolStripMenuItem();
             this.darkToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.lightToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1210,8 +1210,8 @@ namespace WindowsFormsApplication1
             this.fmn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.NovaIgra,
             this.Kako,
-            this.quitToolStripMenuItem,
-            this.quitToolStripMenuItem1});
+            this.toolStripSeparator1,
+            this.quitToolStripMenuItem});
             this.fmn.Name = "fmn";
             this.fmn.Size = new System.Drawing.Size(37, 24);
             this.fmn.Text = "File";
@@ -1245,15 +1245,15 @@ namespace WindowsFormsApplication1
             this.Kako.Size = new System.Drawing.Size(172, 22);
             this.Kako.Text = "Pravila";
             this.Kako.Click += new System.EventHandler(this.Kako_Click);
+            // toolStripSeparator1
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStripSeparator1.Size = new System.Drawing.Size(169, 6);
             // quitToolStripMenuItem
             this.quitToolStripMenuItem.Name = "quitToolStripMenuItem";
-            this.quitToolStripMenuItem.Size = new System.Drawing.Size(169, 6);
-            // quitToolStripMenuItem1
-            this.quitToolStripMenuItem1.Name = "quitToolStripMenuItem1";
-            this.quitToolStripMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Q;
-            this.quitToolStripMenuItem1.Size = new System.Drawing.Size(172, 22);
-            this.quitToolStripMenuItem1.Text = "Quit";
-            this.quitToolStripMenuItem1.Click += new System.EventHandler(this.quitToolStripMenuItem1_Click);
+            this.quitToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Q;
+            this.quitToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.quitToolStripMenuItem.Text = "Quit";
+            this.quitToolStripMenuItem.Click += new System.EventHandler(this.quitToolStripMenuItem_Click);
             // mmn
             this.mmn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.darkToolStripMenuItem,
@@ -1471,7 +1471,7 @@ namespace WindowsFormsApplication1
         public System.Windows.Forms.TextBox txt57;
         public System.Windows.Forms.TextBox txt56;
         public System.Windows.Forms.TextBox txt55;
-        private System.Windows.Forms.ToolStripSeparator quitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.StatusStrip ds;
         private System.Windows.Forms.ToolStripStatusLabel dole;
         public System.Windows.Forms.MenuStrip mnStrip;
@@ -1484,7 +1484,7 @@ namespace WindowsFormsApplication1
         public System.Windows.Forms.ToolStripMenuItem srednje;
         public System.Windows.Forms.ToolStripMenuItem Tesko;
         public System.Windows.Forms.ToolStripMenuItem Kako;
-        public System.Windows.Forms.ToolStripMenuItem quitToolStripMenuItem1;
+        public System.Windows.Forms.ToolStripMenuItem quitToolStripMenuItem;
         public System.Windows.Forms.Button Provera;
         public System.Windows.Forms.Button ObrisiLose;
     }

@@ -702,7 +702,7 @@ namespace WindowsFormsApplication1
 
         }
 
-        private void quitToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void quitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
         }

@@ -162,7 +162,7 @@ namespace WindowsFormsApplication1.Tests
         public void QuitClosesTheWindow()
         {
             var f = Pokreni();
-            f.quitToolStripMenuItem1.PerformClick();
+            f.quitToolStripMenuItem.PerformClick();
             Assert.True(f.IsDisposed);
         }
 

@@ -712,9 +712,9 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void Kako_Click(object sender, EventArgs e)
         {
-            F2 polje = new F2();
-            polje.ShowDialog();
-            polje.Dispose();
+            F2 pravila = new F2();
+            pravila.ShowDialog();
+            pravila.Dispose();
         }
     }
 }

@@ -206,7 +206,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// shuffleLevel is the number of random value swaps.
         /// </summary>
-        public void Update(ref int[,] grid, int shuffleLevel)//za mesanje
+        public void Shuffle(ref int[,] grid, int shuffleLevel)//za mesanje
         {
             for (int i = 0; i < shuffleLevel; i++)
             {
@@ -254,8 +254,8 @@ namespace WindowsFormsApplication1
             resenje = new int[9, 9];
             Vrati_boju();
             Init(ref zadato);
-            // Update runs 10 value swaps on the base grid.
-            Update(ref zadato, 10);
+            // Shuffle runs 10 value swaps on the base grid.
+            Shuffle(ref zadato, 10);
             izdvoj(skrivenih);
             Upisi();
             pokusaja = 5;

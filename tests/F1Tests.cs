@@ -195,7 +195,7 @@ namespace WindowsFormsApplication1.Tests
                 {
                     var g = new int[9, 9];
                     f.Init(ref g);
-                    f.Update(ref g, 10);
+                    f.Shuffle(ref g, 10);
                     Assert.True(Ispravna(g));
                     for (int i = 0; i < 9; i++)
                         pomeren |= g[i, ((8 - 3 * i - i / 3) % 9 + 9) % 9] != 9;

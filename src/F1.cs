@@ -125,8 +125,8 @@ namespace WindowsFormsApplication1
             Matrica.Add(txt80);
             Matrica.Add(txt81);
 
-            // Givens are locked with ReadOnly and hidden cells unlocked, since Kreiraj's
-            // Vrati_boju still locked the previous game's givens.
+            // Givens are locked with ReadOnly and hidden cells unlocked, since the previous game
+            // locked its own givens.
             for (int i = 0, k = 0; i < 9; i++)
             {
                 for (int j = 0; j < 9; j++, k++)
@@ -406,7 +406,7 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Resets all 81 boxes to silver. Only the givens (zadato non-zero) stay locked.
+        /// Resets all 81 boxes to silver. The locks set by Upisi stay as they are.
         /// </summary>
         public void Vrati_boju()
         {
@@ -495,7 +495,6 @@ namespace WindowsFormsApplication1
             for (int i = 0; i < 81; i++)
             {
                 Matrica[i].BackColor = System.Drawing.Color.Silver;
-                Matrica[i].ReadOnly = zadato[i / 9, i % 9] != 0;
             }
         }
 
